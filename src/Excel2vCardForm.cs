@@ -225,8 +225,7 @@ namespace PrinoVex.Excel2vCard
                 tabControlMiddle.TabPages.Remove(tabPageMapColumns);
 
                 // Fills an empty placeholder grid of 41 columns and 40 rows before any file is
-                // loaded. Headers are 'A' plus the index, so index 26 and above produce characters
-                // after 'Z', such as '['.
+                // loaded. Headers are lettered as in Excel: A to Z, then AA, AB and so on.
                 for (int cnt = 0; cnt <= 40; cnt++)
                     AddColumn(cnt);
 
@@ -245,7 +244,7 @@ namespace PrinoVex.Excel2vCard
             try
             {
                 DataGridViewColumn column = new DataGridViewColumn();
-                column.HeaderText = ((char)('A' + cnt)).ToString();
+                column.HeaderText = (cnt < 26 ? "" : ((char)('A' + cnt / 26 - 1)).ToString()) + (char)('A' + cnt % 26);
                 column.Name = "Column" + cnt.ToString();
                 column.Width = 60;
                 column.SortMode = DataGridViewColumnSortMode.NotSortable;
@@ -294,6 +293,7 @@ namespace PrinoVex.Excel2vCard
                         btnPrevious.Enabled = true;
                         tabControlMiddle.TabPages.Remove(tabPageExport);
                         tabControlMiddle.TabPages.Add(tabPageMapColumns);
+                        tabControlMiddle.SelectedTab = tabPageMapColumns;
                         tabControlMiddle.TabPages.Remove(tabPageSelect);
                         addValuesToComboBox();
                     }
@@ -311,6 +311,7 @@ namespace PrinoVex.Excel2vCard
 
                             tabControlMiddle.TabPages.Remove(tabPageMapColumns);
                             tabControlMiddle.TabPages.Add(tabPageExport);
+                            tabControlMiddle.SelectedTab = tabPageExport;
                             tabControlMiddle.TabPages.Remove(tabPageSelect);
                             // Version 2.1 is preselected each time step 3 opens.
                             rdButtonVersion2.Checked = true;
@@ -595,7 +596,13 @@ namespace PrinoVex.Excel2vCard
                                     contactItem.Spouse = value;
                                     break;
                                 case "Anniversary":
-                                    contactItem.Anniversary.ToString("dd/MM/yyyy HH:mm:ss");
+                                    try
+                                    {
+                                        contactItem.Anniversary = Convert.ToDateTime(value);
+                                    }
+                                    catch (Exception)
+                                    {
+                                    }
                                     break;
                                 case "PrimaryNumber":
                                     contactItem.PrimaryTelephoneNumber = value;
@@ -634,10 +641,9 @@ namespace PrinoVex.Excel2vCard
                     // it per contact.
                     setvCardVersion(ref contactItem);
                     WriteToVcard(contactItem, bl_SinglevCardFile, f_DestinationFolderPath);
-                    // Progress uses the sheet row number rather than a zero-based contact index.
-                    // For example, with TotalItemCount 100, row 51 reports 51%. Rows past
-                    // TotalItemCount would push the value above 100.
-                    int percentComplete = CalculatePercentComplete(TotalItemCount, row);
+                    // Progress is the share of contacts written: row 2 holds the first contact, so
+                    // with TotalItemCount 100, row 51 reports 50% and the last row 100%.
+                    int percentComplete = CalculatePercentComplete(TotalItemCount, row - 1);
 
                     if (prevCount < percentComplete)
                     {
@@ -1777,6 +1783,7 @@ namespace PrinoVex.Excel2vCard
                     btnPrevious.Enabled = false;
                     tabControlMiddle.TabPages.Remove(tabPageExport);
                     tabControlMiddle.TabPages.Add(tabPageSelect);
+                    tabControlMiddle.SelectedTab = tabPageSelect;
                     tabControlMiddle.TabPages.Remove(tabPageMapColumns);
                 }
                 else if (stepCount == 2)
@@ -1785,6 +1792,7 @@ namespace PrinoVex.Excel2vCard
                     btnNext.Enabled = true;
                     tabControlMiddle.TabPages.Remove(tabPageExport);
                     tabControlMiddle.TabPages.Add(tabPageMapColumns);
+                    tabControlMiddle.SelectedTab = tabPageMapColumns;
                     tabControlMiddle.TabPages.Remove(tabPageSelect);
                 }
             }
@@ -1846,8 +1854,10 @@ namespace PrinoVex.Excel2vCard
                         strMapSelcted = mappedbox.Items[mappedbox.SelectedIndex].ToString();
                         mappedbox.Items.RemoveAt(mappedbox.SelectedIndex);
                         // Splitting on the arrow leaves the padding spaces around both halves,
-                        // hence the Trim before the names go back into their combo boxes.
+                        // hence the Trim before the mapping is dropped and the names go back into
+                        // their combo boxes.
                         string[] values = strMapSelcted.Split(splitString, StringSplitOptions.None);
+                        dicMapPropertyValue.Remove(values[0].Trim());
                         if (!comboBoxExcelFileds.Items.Contains(values[0].Trim()))
                             comboBoxExcelFileds.Items.Add(values[0].Trim());
                         if (!comboBoxVcardFields.Items.Contains(values[1].Trim()))
@@ -1959,7 +1969,7 @@ namespace PrinoVex.Excel2vCard
             {
                 dt = new DataTable();
                 // Create excel instance.
-                excelApp = (Excel.Application)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+                excelApp = new Excel.Application();
                 // All optional Open arguments are passed as Type.Missing so Excel uses its
                 // defaults. The path is read from the text box the browse dialog just filled.
                 excelWorkbook = excelApp.Workbooks.Open(textBoxSourcePath.Text, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
@@ -2136,8 +2146,8 @@ namespace PrinoVex.Excel2vCard
         }
 
         /// <summary>
-        /// Runs on the UI thread after the export worker. The application exits whether or not the
-        /// user opens the folder. The finally block then releases the COM objects in dependency
+        /// Runs on the UI thread after the export worker. The main form closes, which ends the
+        /// application, whether or not the user opens the folder. The finally block then releases the COM objects in dependency
         /// order: the range, then the sheet, then the workbook (closed without saving), then Excel
         /// itself, so that no Excel process is left running.
         /// </summary>
@@ -2148,10 +2158,10 @@ namespace PrinoVex.Excel2vCard
                 if (DialogResult.Yes == SysUtil.ShowAlert(strCompany, strProductName, "The Contacts have been exported successfully to vCard file. Would you like to open folder containing vCard file?", Choice.YesNo, IconType.Question))
                 {
                     Process.Start(f_DestinationFolderPath);
-                    System.Windows.Forms.Application.Exit();
+                    this.Close();
                 }
                 else
-                    System.Windows.Forms.Application.Exit();
+                    this.Close();
             }
             catch (Exception ex)
             {
@@ -2164,12 +2174,12 @@ namespace PrinoVex.Excel2vCard
                 // of Excel objects be freed before the explicit releases.
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
-                Marshal.ReleaseComObject(excelRange);
-                Marshal.ReleaseComObject(excelWorksheet);
+                releaseObject(excelRange);
+                releaseObject(excelWorksheet);
                 excelWorkbook.Close(0, Type.Missing, Type.Missing);
-                Marshal.ReleaseComObject(excelWorkbook);
+                releaseObject(excelWorkbook);
                 excelApp.Quit();
-                Marshal.ReleaseComObject(excelApp);
+                releaseObject(excelApp);
             }
         }
 
