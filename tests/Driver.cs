@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -24,12 +25,28 @@ namespace Excel2vCard.Tests
         /// <summary>The text of every dialog answered so far, in order.</summary>
         public List<string> Dialogs { get; } = new List<string>();
 
-        public static void Run(Action<Driver> scenario)
+        // WinForms on Mono marshals to the thread that first used it, so one UI thread serves all tests.
+        private static readonly BlockingCollection<Action> scenarios = new BlockingCollection<Action>();
+
+        static Driver()
         {
-            Exception failure = null;
             var thread = new Thread(() =>
             {
                 SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                foreach (Action scenario in scenarios.GetConsumingEnumerable())
+                    scenario();
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
+
+        public static void Run(Action<Driver> scenario)
+        {
+            Exception failure = null;
+            var done = new ManualResetEventSlim();
+            scenarios.Add(() =>
+            {
                 var driver = new Driver();
                 var timer = new System.Windows.Forms.Timer { Interval = 100 };
                 timer.Tick += (s, e) => driver.Answer();
@@ -47,14 +64,12 @@ namespace Excel2vCard.Tests
                 }
                 finally
                 {
-                    timer.Stop();
-                    if (!driver.Form.IsDisposed)
-                        driver.Form.Dispose();
+                    timer.Dispose();
+                    driver.Form?.Dispose();
+                    done.Set();
                 }
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
+            done.Wait();
             if (failure != null)
                 throw new Exception("Scenario failed", failure);
         }
