@@ -18,12 +18,14 @@ namespace Excel2vCard.Tests
     /// </summary>
     internal sealed class Driver
     {
+        public const string CloseQuestion = "Are you sure you want to close the application?";
+
         private readonly Queue<Action<Form>> answers = new Queue<Action<Form>>();
 
         public Excel2vCardForm Form { get; private set; }
 
-        /// <summary>The text of every dialog answered so far, in order.</summary>
-        public List<string> Dialogs { get; } = new List<string>();
+        /// <summary>The text of every message box answered so far, in order.</summary>
+        public List<string> Alerts { get; } = new List<string>();
 
         // WinForms on Mono marshals to the thread that first used it, so one UI thread serves all tests.
         private static readonly BlockingCollection<Action> scenarios = new BlockingCollection<Action>();
@@ -79,12 +81,14 @@ namespace Excel2vCard.Tests
         public ToolStripMenuItem Menu(string name) => Form.MainMenuStrip.Items.Cast<ToolStripMenuItem>()
             .SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>()).Single(m => m.Name == name);
 
+        public TabPage Page => Get<TabControl>("tabControlMiddle").SelectedTab;
+
         public void Click(string button) => Get<Button>(button).PerformClick();
 
         /// <summary>Queues the answer to the next dialog: the button with this caption.</summary>
         public Driver Press(string caption) => Then(d => d.Controls.OfType<Button>().First(b => b.Text == caption).PerformClick());
 
-        public Driver Then(Action<Form> answer)
+        private Driver Then(Action<Form> answer)
         {
             answers.Enqueue(answer);
             return this;
@@ -116,7 +120,7 @@ namespace Excel2vCard.Tests
         /// <summary>Pumps the UI thread until the condition holds.</summary>
         public void WaitFor(Func<bool> condition, string what)
         {
-            DateTime end = DateTime.Now.AddSeconds(60);
+            DateTime end = DateTime.Now.AddSeconds(30);
             while (!condition())
             {
                 if (DateTime.Now > end)
@@ -147,9 +151,10 @@ namespace Excel2vCard.Tests
             Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible);
             if (dialog == null)
                 return;
-            // A message box keeps its text in a field of Mono's own; other dialogs have a caption.
+            // A message box keeps its text in a field of Mono's own.
             FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-            Dialogs.Add(text != null ? (string)text.GetValue(dialog) : dialog.Text);
+            if (text != null)
+                Alerts.Add((string)text.GetValue(dialog));
             // An unexpected dialog is closed, so that the scenario goes on and fails on its checks.
             (answers.Count > 0 ? answers.Dequeue() : d => d.Close())(dialog);
         }
