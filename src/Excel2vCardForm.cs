@@ -146,12 +146,6 @@ namespace PrinoVex.Excel2vCard
         {
             try
             {
-                // Starting a new file resets both field lists and the header list that the read
-                // worker fills.
-                comboBoxVcardFields.Items.Clear();
-                comboBoxExcelFileds.Items.Clear();
-                lstExcelItems = new List<string>();
-
                 OpenFileDialog openFile = new OpenFileDialog();
 
                 // Set filter options.
@@ -160,6 +154,12 @@ namespace PrinoVex.Excel2vCard
                 // Call the ShowDialog method to show the dialog box.
                 if (openFile.ShowDialog() == DialogResult.OK)
                 {
+                    // Starting a new file resets both field lists and the header list that the
+                    // read worker fills; a cancelled dialog leaves them as they are.
+                    comboBoxVcardFields.Items.Clear();
+                    comboBoxExcelFileds.Items.Clear();
+                    lstExcelItems = new List<string>();
+
                     textBoxSourcePath.Text = openFile.FileName;
                     progressBarFileRead.Visible = true;
                     // Reading runs on the background worker; btnNext is enabled again only when

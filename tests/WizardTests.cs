@@ -16,17 +16,18 @@ namespace Excel2vCard.Tests
         {
             Driver.Run(d =>
             {
-                d.Press("Cancel");
-                d.Menu("addFileToolStripMenuItem").PerformClick();
-                Assert.Equal("", d.Get<TextBox>("textBoxSourcePath").Text);
-                Assert.False(d.Get<Button>("btnNext").Enabled);
-
                 d.Open(Data("contacts.xlsx"));
                 var table = (DataTable)d.Get<DataGridView>("dataGridView1").DataSource;
                 Assert.Equal(new[] { "FirstName", "LastName", "Full Name", "E-mail", "Company", "Wedding" },
                     table.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
                 Assert.Equal(new object[] { "Ann", "Park", "Ann Park", "", "Park Co", "43789" }, table.Rows[1].ItemArray);
                 Assert.Equal("Item Found:  30", d.Get<Label>("lblRowCount").Text);
+
+                d.Press("Cancel");
+                d.Menu("addFileToolStripMenuItem").PerformClick();
+                Assert.Equal(Data("contacts.xlsx"), d.Get<TextBox>("textBoxSourcePath").Text);
+                d.Click("btnNext");
+                Assert.Equal(6, d.Get<ComboBox>("comboBoxExcelFileds").Items.Count);
             });
         }
 
