@@ -2147,9 +2147,9 @@ namespace PrinoVex.Excel2vCard
 
         /// <summary>
         /// Runs on the UI thread after the export worker. The main form closes, which ends the
-        /// application, whether or not the user opens the folder. The finally block then releases the COM objects in dependency
-        /// order: the range, then the sheet, then the workbook (closed without saving), then Excel
-        /// itself, so that no Excel process is left running.
+        /// application, whether or not the user opens the folder. The finally block then releases
+        /// the COM objects in dependency order: the range, then the sheet, then the workbook
+        /// (closed without saving), then Excel itself, so that no Excel process is left running.
         /// </summary>
         private void backgroundWorkerExport_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
