@@ -86,7 +86,9 @@ namespace Excel2vCard.Tests
         public void Click(string button) => Get<Button>(button).PerformClick();
 
         /// <summary>Queues the answer to the next dialog: the button with this caption.</summary>
-        public Driver Press(string caption) => Then(d => d.Controls.OfType<Button>().First(b => b.Text == caption).PerformClick());
+        public Driver Press(string caption) => Then(d => Press(d, caption));
+
+        private static void Press(Form dialog, string caption) => dialog.Controls.OfType<Button>().First(b => b.Text == caption).PerformClick();
 
         private Driver Then(Action<Form> answer)
         {
@@ -98,7 +100,7 @@ namespace Excel2vCard.Tests
         public Driver ChooseFile(string path) => Then(d =>
         {
             d.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-            d.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+            Press(d, "Open");
         });
 
         /// <summary>Queues walking the folder dialog's tree down to an existing folder and pressing OK.</summary>
@@ -114,7 +116,7 @@ namespace Excel2vCard.Tests
                 node = node.Nodes.Cast<TreeNode>().First(n => n.Text == part);
             }
             tree.SelectedNode = node;
-            d.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+            Press(d, "OK");
         });
 
         /// <summary>Pumps the UI thread until the condition holds.</summary>
