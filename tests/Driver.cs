@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -32,6 +33,11 @@ namespace Excel2vCard.Tests
 
         static Driver()
         {
+            // The tests bring their own X server: Xvfb takes the first free display, writes its number
+            // back, and ends 5 s after its last client, this process (Mono reconnects once at start).
+            Process xvfb = Process.Start(new ProcessStartInfo("Xvfb", "-displayfd 1 -nolisten tcp -terminate 5 -screen 0 1280x1024x24")
+                { UseShellExecute = false, RedirectStandardOutput = true });
+            Environment.SetEnvironmentVariable("DISPLAY", ":" + xvfb.StandardOutput.ReadLine());
             var thread = new Thread(() =>
             {
                 SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
