@@ -4,7 +4,7 @@ namespace PrinoVex.Excel2vCard
 {
     /// <summary>
     /// One contact read from a sheet row, as WriteToVcard turns it into a card. A field left null
-    /// is not written; an unset date stays DateTime.MinValue.
+    /// or empty is not written; an unset date stays DateTime.MinValue.
     /// </summary>
     public class ContactItem
     {

@@ -110,6 +110,7 @@ namespace PrinoVex.Excel2vCard
                 splash.Show();
                 splash.Opacity = 1;
                 splash.Update();
+                Application.DoEvents();
                 // The splash runs on the UI thread and blocks it for 4 seconds before the main
                 // form finishes constructing.
                 Thread.Sleep(4000);
@@ -919,7 +920,7 @@ namespace PrinoVex.Excel2vCard
                     f_strVcardData = f_strVcardData + Environment.NewLine + "NICKNAME:" + strFromPropFile;
                 }
 
-                if (f_Contact.Birthday != null)
+                if (!string.IsNullOrEmpty(f_Contact.Birthday))
                 {
                     strFromPropFile = f_Contact.Birthday.ToString().TrimEnd('\0');
                     f_strVcardData = f_strVcardData + Environment.NewLine + "BDAY;VALUE=date:" + strFromPropFile;
@@ -1142,6 +1143,8 @@ namespace PrinoVex.Excel2vCard
                         strFromPropFile = f_Contact.BusinessAddress;
                         AddVCardSymbolsForAddress(ref strFromPropFile);
                     }
+
+                    f_strVcardData = f_strVcardData + Environment.NewLine + "LABEL;WORK;ENCODING=QUOTED-PRINTABLE:" + strFromPropFile;
                 }
                 #endregion
 
@@ -1684,7 +1687,7 @@ namespace PrinoVex.Excel2vCard
                     comboBoxVcardFields.Items.Add("LastName");
                     comboBoxVcardFields.Items.Add("FullName");
                     comboBoxVcardFields.Items.Add("Birthday");
-                    comboBoxVcardFields.Items.Add("BuinessAddress");
+                    comboBoxVcardFields.Items.Add("BusinessAddress");
                     comboBoxVcardFields.Items.Add("BusinessAddressCity");
                     comboBoxVcardFields.Items.Add("BusinessAddressCountry");
                     comboBoxVcardFields.Items.Add("BusinessAddressPostalCode");
@@ -1721,7 +1724,7 @@ namespace PrinoVex.Excel2vCard
                     comboBoxVcardFields.Items.Add("OtherAddressCity");
                     comboBoxVcardFields.Items.Add("OtherAddressState");
                     comboBoxVcardFields.Items.Add("OtherAddressCountry");
-                    comboBoxVcardFields.Items.Add("OtherAddressZip");
+                    comboBoxVcardFields.Items.Add("OtherAddressPostalCode");
                     comboBoxVcardFields.Items.Add("OtherAddress");
                     comboBoxVcardFields.Items.Add("MiddleName");
                     comboBoxVcardFields.Items.Add("MobileNumber");
