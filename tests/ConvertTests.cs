@@ -14,14 +14,14 @@ namespace Excel2vCard.Tests
             { "FirstName:FirstName", "LastName:LastName", "Full Name:FullName", "E-mail:EmailAddress", "Company:Company", "Wedding:Anniversary" };
 
         /// <summary>
-        /// Maps the contacts sheet, chooses a new folder through Change..., sets the options and
+        /// Maps the workbook's sheet, chooses a new folder through Change..., sets the options and
         /// converts, answering the alerts as a user would. Returns the folder the export wrote.
         /// </summary>
-        private string Convert(Action<Driver> options, params string[] mappings)
+        private string Convert(string workbook, Action<Driver> options, params string[] mappings)
         {
             Driver.Run(d =>
             {
-                d.Open(WizardTests.Data("contacts.csv"));
+                d.Open(WizardTests.Data(workbook));
                 d.Click("btnNext");
                 foreach (string[] pair in mappings.Select(m => m.Split(':')))
                     d.Map(pair[0], pair[1]);
@@ -47,7 +47,7 @@ namespace Excel2vCard.Tests
         [Fact]
         public void ConvertsTheFirst25ContactsToOneCardEach()
         {
-            string folder = Convert(d => { }, AllFields);
+            string folder = Convert("contacts.csv", d => { }, AllFields);
             Assert.StartsWith("PrinoVex_Excel_vCard_", Path.GetFileName(folder));
             var files = Directory.GetFiles(folder).Select(Path.GetFileName).ToArray();
             Assert.Equal(25, files.Length);
@@ -66,7 +66,7 @@ namespace Excel2vCard.Tests
         [Fact]
         public void WritesAllCardsIntoOneFileWithEmptyEmailsAllowed()
         {
-            string folder = Convert(d =>
+            string folder = Convert("contacts.csv", d =>
             {
                 d.Get<CheckBox>("chkBoxSinglevCardFile").Checked = true;
                 d.Get<CheckBox>("chkBoxAllowEmptyEmailAddress").Checked = true;
@@ -83,7 +83,7 @@ namespace Excel2vCard.Tests
         [Fact]
         public void WritesVersion4OnlyTheFieldsStillMapped()
         {
-            string folder = Convert(d =>
+            string folder = Convert("contacts.csv", d =>
             {
                 d.Click("btnPrevious");
                 d.Get<ListBox>("mappedbox").SelectedItem = "LastName     --------->     NickName";
@@ -94,6 +94,18 @@ namespace Excel2vCard.Tests
             }, "FirstName:FirstName", "LastName:NickName");
             Assert.Equal(new[] { "BEGIN:VCARD", "VERSION:4.0", "N:Lee;Ann;;;", "FN:No name", "END:VCARD" },
                 Lines(Path.Combine(folder, "Ann.vcf")));
+        }
+
+        [Fact]
+        public void WritesTheBusinessAddressWithItsLabelTheOtherPostalCodeAndOnlyFilledBirthdays()
+        {
+            string folder = Convert("addresses.csv", d => { }, "First Name:FirstName", "Work Address:BusinessAddress",
+                "Street:BusinessAddressStreet", "Zip:OtherAddressPostalCode", "Birth:Birthday");
+            Assert.Equal(new[] { "BEGIN:VCARD", "VERSION:2.1", "N:;Ann;;;", "FN:No name", "BDAY;VALUE=date:2001-02-03",
+                "item1.ADR;TYPE=WORK:;;1 Main St;;;;", "item1.X-ABADR:", "LABEL;WORK;ENCODING=QUOTED-PRINTABLE:1 Main St, Springfield",
+                "item3.ADR;TYPE=OTHER:;;;;;12345;", "item3.X-ABADR:", "END:VCARD" },
+                Lines(Path.Combine(folder, "Ann.vcf")));
+            Assert.DoesNotContain(Lines(Path.Combine(folder, "Bob.vcf")), l => l.StartsWith("BDAY"));
         }
     }
 }
