@@ -850,6 +850,10 @@ namespace PrinoVex.Excel2vCard
                 if (!string.IsNullOrEmpty(f_Contact.Department))
                 {
                     strFromPropFile = f_Contact.Department.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    // The department follows the company on its ORG line; without a company it
+                    // starts that line itself, after an empty company name.
+                    if (string.IsNullOrEmpty(f_Contact.CompanyName))
+                        f_strVcardData = f_strVcardData + Environment.NewLine + "ORG:;";
                     f_strVcardData += strFromPropFile;
                 }
                 if (!string.IsNullOrEmpty(f_Contact.WebPage))

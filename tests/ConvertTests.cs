@@ -97,11 +97,11 @@ namespace Excel2vCard.Tests
         }
 
         [Fact]
-        public void WritesTheBusinessAddressWithItsLabelTheOtherPostalCodeAndOnlyFilledBirthdays()
+        public void WritesTheBusinessFieldsTheOtherPostalCodeAndOnlyFilledBirthdays()
         {
             string folder = Convert("addresses.csv", d => { }, "First Name:FirstName", "Work Address:BusinessAddress",
-                "Street:BusinessAddressStreet", "Zip:OtherAddressPostalCode", "Birth:Birthday");
-            Assert.Equal(new[] { "BEGIN:VCARD", "VERSION:2.1", "N:;Ann;;;", "FN:No name", "BDAY;VALUE=date:2001-02-03",
+                "Street:BusinessAddressStreet", "Zip:OtherAddressPostalCode", "Birth:Birthday", "Dept:Department");
+            Assert.Equal(new[] { "BEGIN:VCARD", "VERSION:2.1", "N:;Ann;;;", "FN:No name", "ORG:;Sales", "BDAY;VALUE=date:2001-02-03",
                 "item1.ADR;TYPE=WORK:;;1 Main St;;;;", "item1.X-ABADR:", "LABEL;WORK;ENCODING=QUOTED-PRINTABLE:1 Main St, Springfield",
                 "item3.ADR;TYPE=OTHER:;;;;;12345;", "item3.X-ABADR:", "END:VCARD" },
                 Lines(Path.Combine(folder, "Ann.vcf")));
