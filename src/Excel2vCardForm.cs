@@ -2210,10 +2210,9 @@ namespace PrinoVex.Excel2vCard
         {
             try
             {
-                // Answering No cancels the close. Otherwise Excel is shut down and every process
-                // whose name begins with "Excel2vCard" is killed, including this one. Any failure,
-                // such as Excel never having been opened, is swallowed, so closing is never
-                // blocked.
+                // Answering No cancels the close. Otherwise Excel is shut down and this process is
+                // killed; another instance of the program is left running. Any failure, such as
+                // Excel never having been opened, is swallowed, so closing is never blocked.
                 if (DialogResult.No == SysUtil.ShowAlert(strCompany, strProductName, "Are you sure you want to close the application?", Choice.YesNo, IconType.Question))
                     e.Cancel = true;
                 else
@@ -2222,7 +2221,7 @@ namespace PrinoVex.Excel2vCard
                     Process[] lsIsDriver = Process.GetProcesses();
                     foreach (Process p in lsIsDriver)
                     {
-                        if (p.ProcessName.StartsWith(strName))
+                        if (p.ProcessName.StartsWith(strName) && p.Id == Process.GetCurrentProcess().Id)
                         {
                             GC.Collect();
                             GC.WaitForPendingFinalizers();
