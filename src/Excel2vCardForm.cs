@@ -1975,14 +1975,24 @@ namespace PrinoVex.Excel2vCard
             try
             {
                 dt = new DataTable();
+                // The Excel that read a workbook before, or failed to open one, is shut down and
+                // released before a new one starts, so that none is left running.
+                if (excelApp != null)
+                {
+                    if (excelWorkbook != null)
+                        excelWorkbook.Close(0, Type.Missing, Type.Missing);
+                    excelWorkbook = null;
+                    excelApp.Quit();
+                    releaseObject(excelApp);
+                }
                 // Create excel instance.
                 excelApp = new Excel.Application();
                 // All optional Open arguments are passed as Type.Missing so Excel uses its
                 // defaults. The path is read from the text box the browse dialog just filled.
                 excelWorkbook = excelApp.Workbooks.Open(textBoxSourcePath.Text, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
                 // Only the first sheet of the workbook is previewed, mapped and exported. These
-                // COM fields stay alive until the export completes or the form closes, because
-                // ExportStart and getOutlookProp read them again.
+                // COM fields stay alive until the export completes, another workbook is read or
+                // the form closes, because ExportStart and getOutlookProp read them again.
                 excelWorksheet = excelWorkbook.Sheets[1];
                 excelRange = excelWorksheet.UsedRange;
                 int rowCountTemp = excelRange.Rows.Count;
@@ -2187,6 +2197,8 @@ namespace PrinoVex.Excel2vCard
                 releaseObject(excelWorkbook);
                 excelApp.Quit();
                 releaseObject(excelApp);
+                // A workbook read after the export, if the window stays open, starts a new Excel.
+                excelApp = null;
             }
         }
 
