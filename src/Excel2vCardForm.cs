@@ -340,7 +340,6 @@ namespace PrinoVex.Excel2vCard
             ContactItem contactItem = null;
             int prevCount = 0;
             string outlookProp = null;
-            string excelProp = null;
             string value = string.Empty;
 
             try
@@ -375,7 +374,7 @@ namespace PrinoVex.Excel2vCard
                                 // Any read failure leaves value as "". A null cell becomes ""
                                 // through Convert.ToString, so later IsNullOrEmpty checks treat
                                 // missing and empty cells alike.
-                                value = ((Convert.ToString((excelWorksheet.Cells[row, columnCount] as Excel.Range).get_Value(Type.Missing))).ToString());
+                                value = Convert.ToString((excelWorksheet.Cells[row, columnCount] as Excel.Range).get_Value(Type.Missing));
                             }
                             catch (Exception)
                             {
@@ -446,13 +445,7 @@ namespace PrinoVex.Excel2vCard
                                     contactItem.CompanyName = value;
                                     break;
                                 case "Birthday":
-                                    try
-                                    {
-                                        contactItem.Birthday = (value);
-                                    }
-                                    catch (Exception)
-                                    {
-                                    }
+                                    contactItem.Birthday = value;
                                     break;
                                 case "BusinessAddress":
                                     contactItem.BusinessAddress = value;
@@ -714,9 +707,8 @@ namespace PrinoVex.Excel2vCard
             bool flag = false;
             try
             {
-                Excel.Range tmpRange = excelWorksheet.Columns;
-                Excel.Range headerRange = (Excel.Range)tmpRange.Cells[1, columnCount];
-                string excelProp = Convert.ToString(headerRange.Value2.ToString());
+                Excel.Range headerRange = (Excel.Range)excelWorksheet.Columns.Cells[1, columnCount];
+                string excelProp = headerRange.Value2.ToString();
                 if (!string.IsNullOrEmpty(excelProp))
                     dicMapPropertyValue.TryGetValue(excelProp, out outlookProp);
                 if (string.IsNullOrEmpty(outlookProp))
@@ -740,7 +732,6 @@ namespace PrinoVex.Excel2vCard
         private void WriteToVcard(ContactItem f_Contact, bool p_SingleVcardFile, string f_DestinationFolderPath)
         {
             string[] messengerProp = null;
-            string[] lineBreak = new string[] { "\n" };
 
             string f_strVcardData = null;
             string strFromPropFile = null;
@@ -773,17 +764,17 @@ namespace PrinoVex.Excel2vCard
 
                 if (!string.IsNullOrEmpty(f_Contact.OutlookVersion))
                 {
-                    f_strVcardData = f_strVcardData + Environment.NewLine + "VERSION:" + f_Contact.OutlookVersion + "";
+                    f_strVcardData = f_strVcardData + Environment.NewLine + "VERSION:" + f_Contact.OutlookVersion;
                 }
                 else
-                    f_strVcardData = f_strVcardData + Environment.NewLine + "VERSION:2.1" + "";
+                    f_strVcardData = f_strVcardData + Environment.NewLine + "VERSION:2.1";
 
                 // Builds N as Last;First;Middle;Title; followed by Prefix and Suffix run together.
                 // For example, Last "Doe" and First "Jane" give "Doe;Jane;;;". An empty part still
                 // contributes its ";" so later positions keep their place.
                 if (!string.IsNullOrEmpty(f_Contact.LastName))
                 {
-                    strFromPropFile = strFromPropFile + f_Contact.LastName.ToString().TrimEnd('\0').Replace(";", @"\;") + ";";
+                    strFromPropFile = strFromPropFile + f_Contact.LastName.TrimEnd('\0').Replace(";", @"\;") + ";";
                 }
                 else
                 {
@@ -791,7 +782,7 @@ namespace PrinoVex.Excel2vCard
                 }
                 if (!string.IsNullOrEmpty(f_Contact.FirstName))
                 {
-                    strFromPropFile = strFromPropFile + f_Contact.FirstName.ToString().TrimEnd('\0').Replace(";", @"\;") + ";";
+                    strFromPropFile = strFromPropFile + f_Contact.FirstName.TrimEnd('\0').Replace(";", @"\;") + ";";
                 }
                 else
                 {
@@ -799,7 +790,7 @@ namespace PrinoVex.Excel2vCard
                 }
                 if (!string.IsNullOrEmpty(f_Contact.MiddleName))
                 {
-                    strFromPropFile = strFromPropFile + f_Contact.MiddleName.ToString().TrimEnd('\0').Replace(";", @"\;") + ";";
+                    strFromPropFile = strFromPropFile + f_Contact.MiddleName.TrimEnd('\0').Replace(";", @"\;") + ";";
                 }
                 else
                 {
@@ -807,7 +798,7 @@ namespace PrinoVex.Excel2vCard
                 }
                 if (!string.IsNullOrEmpty(f_Contact.Title))
                 {
-                    strFromPropFile = strFromPropFile + f_Contact.Title.ToString().TrimEnd('\0').Replace(";", @"\;") + ";";
+                    strFromPropFile = strFromPropFile + f_Contact.Title.TrimEnd('\0').Replace(";", @"\;") + ";";
                 }
                 else
                 {
@@ -815,15 +806,15 @@ namespace PrinoVex.Excel2vCard
                 }
                 if (!string.IsNullOrEmpty(f_Contact.Prefix))
                 {
-                    strFromPropFile = strFromPropFile + f_Contact.Prefix.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = strFromPropFile + f_Contact.Prefix.TrimEnd('\0').Replace(";", @"\;");
                 }
                 if (!string.IsNullOrEmpty(f_Contact.Suffix))
                 {
-                    strFromPropFile = strFromPropFile + f_Contact.Suffix.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = strFromPropFile + f_Contact.Suffix.TrimEnd('\0').Replace(";", @"\;");
                 }
                 // The assembled N value is written only when a last, first or middle name exists.
                 // Otherwise an empty "N:" line is kept so the card still has that property.
-                if ((!string.IsNullOrEmpty(f_Contact.LastName)) || ((!string.IsNullOrEmpty(f_Contact.FirstName))) || ((!string.IsNullOrEmpty(f_Contact.MiddleName))))
+                if (!string.IsNullOrEmpty(f_Contact.LastName) || !string.IsNullOrEmpty(f_Contact.FirstName) || !string.IsNullOrEmpty(f_Contact.MiddleName))
                 {
                     f_strVcardData = f_strVcardData + Environment.NewLine + "N:" + strFromPropFile;
                 }
@@ -834,7 +825,7 @@ namespace PrinoVex.Excel2vCard
 
                 if (!string.IsNullOrEmpty(f_Contact.FullName))
                 {
-                    strFromPropFile = f_Contact.FullName.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.FullName.TrimEnd('\0').Replace(";", @"\;");
                     f_strVcardData = f_strVcardData + Environment.NewLine + "FN:" + strFromPropFile;
                 }
                 else
@@ -844,12 +835,12 @@ namespace PrinoVex.Excel2vCard
 
                 if (!string.IsNullOrEmpty(f_Contact.CompanyName))
                 {
-                    strFromPropFile = f_Contact.CompanyName.ToString().TrimEnd('\0').Replace(";", @"\;") + ";";
+                    strFromPropFile = f_Contact.CompanyName.TrimEnd('\0').Replace(";", @"\;") + ";";
                     f_strVcardData = f_strVcardData + Environment.NewLine + "ORG:" + strFromPropFile;
                 }
                 if (!string.IsNullOrEmpty(f_Contact.Department))
                 {
-                    strFromPropFile = f_Contact.Department.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.Department.TrimEnd('\0').Replace(";", @"\;");
                     // The department follows the company on its ORG line; without a company it
                     // starts that line itself, after an empty company name.
                     if (string.IsNullOrEmpty(f_Contact.CompanyName))
@@ -858,18 +849,18 @@ namespace PrinoVex.Excel2vCard
                 }
                 if (!string.IsNullOrEmpty(f_Contact.WebPage))
                 {
-                    strFromPropFile = f_Contact.WebPage.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.WebPage.TrimEnd('\0').Replace(";", @"\;");
                     f_strVcardData = f_strVcardData + Environment.NewLine + "URL:" + strFromPropFile;
                 }
 
                 if (!string.IsNullOrEmpty(f_Contact.XSKYPE_USERNAME))
                 {
-                    strFromPropFile = f_Contact.XSKYPE_USERNAME.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.XSKYPE_USERNAME.TrimEnd('\0').Replace(";", @"\;");
                     f_strVcardData = f_strVcardData + Environment.NewLine + "X-SKYPE-USERNAME:" + strFromPropFile;
                 }
                 if (!string.IsNullOrEmpty(f_Contact.XSKYPE_SEX))
                 {
-                    strFromPropFile = f_Contact.XSKYPE_SEX.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.XSKYPE_SEX.TrimEnd('\0').Replace(";", @"\;");
                     // Only the exact text "Male" maps to 1; any other non-empty value maps to 2.
                     if (strFromPropFile.Equals("Male"))
                         strFromPropFile = "1";
@@ -880,71 +871,68 @@ namespace PrinoVex.Excel2vCard
                 }
                 if (!string.IsNullOrEmpty(f_Contact.Language))
                 {
-                    strFromPropFile = f_Contact.Language.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.Language.TrimEnd('\0').Replace(";", @"\;");
                     f_strVcardData = f_strVcardData + Environment.NewLine + "X-SKYPE-LANGUAGE:" + strFromPropFile;
                 }
                 if (!string.IsNullOrEmpty(f_Contact.XSKYPE_COUNTRY))
                 {
-                    strFromPropFile = f_Contact.XSKYPE_COUNTRY.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.XSKYPE_COUNTRY.TrimEnd('\0').Replace(";", @"\;");
                     f_strVcardData = f_strVcardData + Environment.NewLine + "X-SKYPE-COUNTRY:" + strFromPropFile;
                 }
                 if (!string.IsNullOrEmpty(f_Contact.XTimeZone))
                 {
-                    strFromPropFile = f_Contact.XTimeZone.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.XTimeZone.TrimEnd('\0').Replace(";", @"\;");
                     f_strVcardData = f_strVcardData + Environment.NewLine + "TZ:" + strFromPropFile;
                 }
 
                 if (!string.IsNullOrEmpty(f_Contact.YomiFirstName))
                 {
-                    strFromPropFile = f_Contact.YomiFirstName.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.YomiFirstName.TrimEnd('\0').Replace(";", @"\;");
                     f_strVcardData = f_strVcardData + Environment.NewLine + "X-PHONETIC-FIRST-NAME:" + strFromPropFile;
                 }
                 if (!string.IsNullOrEmpty(f_Contact.YomiLastName))
                 {
-                    strFromPropFile = f_Contact.YomiLastName.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.YomiLastName.TrimEnd('\0').Replace(";", @"\;");
                     f_strVcardData = f_strVcardData + Environment.NewLine + "X-PHONETIC-LAST-NAME:" + strFromPropFile;
                 }
                 if (!string.IsNullOrEmpty(f_Contact.YomiCompanyName))
                 {
-                    if (!string.IsNullOrEmpty(f_Contact.YomiCompanyName))
-                    {
-                        strFromPropFile = f_Contact.YomiCompanyName.ToString();
-                        f_strVcardData = f_strVcardData + Environment.NewLine + @"ORG:" + strFromPropFile;
-                    }
+                    strFromPropFile = f_Contact.YomiCompanyName;
+                    f_strVcardData = f_strVcardData + Environment.NewLine + "ORG:" + strFromPropFile;
                 }
                 if (!string.IsNullOrEmpty(f_Contact.Fax1OriginalDisplayName))
                 {
-                    strFromPropFile = f_Contact.Fax1OriginalDisplayName.ToString().TrimEnd('\0').Replace(";", @"\;");
-                    f_strVcardData = f_strVcardData + Environment.NewLine + @"X-PHONETIC-ORG:" + strFromPropFile;
+                    strFromPropFile = f_Contact.Fax1OriginalDisplayName.TrimEnd('\0').Replace(";", @"\;");
+                    f_strVcardData = f_strVcardData + Environment.NewLine + "X-PHONETIC-ORG:" + strFromPropFile;
                 }
 
                 if (!string.IsNullOrEmpty(f_Contact.NickName))
                 {
-                    strFromPropFile = f_Contact.NickName.ToString().Replace(";", @"\;").TrimEnd('\0');
+                    strFromPropFile = f_Contact.NickName.Replace(";", @"\;").TrimEnd('\0');
                     f_strVcardData = f_strVcardData + Environment.NewLine + "NICKNAME:" + strFromPropFile;
                 }
 
                 if (!string.IsNullOrEmpty(f_Contact.Birthday))
                 {
-                    strFromPropFile = f_Contact.Birthday.ToString().TrimEnd('\0');
+                    strFromPropFile = f_Contact.Birthday.TrimEnd('\0');
                     f_strVcardData = f_strVcardData + Environment.NewLine + "BDAY;VALUE=date:" + strFromPropFile;
                 }
                 if (!string.IsNullOrEmpty(f_Contact.JobTitle))
                 {
-                    strFromPropFile = f_Contact.JobTitle.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.JobTitle.TrimEnd('\0').Replace(";", @"\;");
                     f_strVcardData = f_strVcardData + Environment.NewLine + "TITLE:" + strFromPropFile;
                 }
                 if (!string.IsNullOrEmpty(f_Contact.Notes))
                 {
                     // Line breaks in notes are turned into spaces so the value stays on the single
                     // NOTE line.
-                    strFromPropFile = f_Contact.Notes.ToString().TrimEnd('\0').Replace(";", @"\;").Replace('\n', ' ').Replace('\r', ' ');
+                    strFromPropFile = f_Contact.Notes.TrimEnd('\0').Replace(";", @"\;").Replace('\n', ' ').Replace('\r', ' ');
                     f_strVcardData = f_strVcardData + Environment.NewLine + "NOTE:" + strFromPropFile;
                 }
 
                 if (!string.IsNullOrEmpty(f_Contact.GoogleTalk))
                 {
-                    strFromPropFile = f_Contact.GoogleTalk.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.GoogleTalk.TrimEnd('\0').Replace(";", @"\;");
                     if (f_Contact.m_enumContactType.Equals(ContactItem.ContactType.Gsuit))
                         f_strVcardData = f_strVcardData + Environment.NewLine + "X-GTALK:" + strFromPropFile;
                     if (f_Contact.m_enumContactType.Equals(ContactItem.ContactType.Icloud))
@@ -959,7 +947,7 @@ namespace PrinoVex.Excel2vCard
                 }
                 if (!string.IsNullOrEmpty(f_Contact.AIM))
                 {
-                    strFromPropFile = f_Contact.AIM.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.AIM.TrimEnd('\0').Replace(";", @"\;");
                     if (f_Contact.m_enumContactType.Equals(ContactItem.ContactType.Icloud))
                     {
                         messengerProp = strFromPropFile.Split(':');
@@ -970,7 +958,7 @@ namespace PrinoVex.Excel2vCard
                 }
                 if (!string.IsNullOrEmpty(f_Contact.Yahoo))
                 {
-                    strFromPropFile = f_Contact.Yahoo.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.Yahoo.TrimEnd('\0').Replace(";", @"\;");
                     if (f_Contact.m_enumContactType.Equals(ContactItem.ContactType.Icloud))
                     {
                         messengerProp = strFromPropFile.Split(':');
@@ -981,7 +969,7 @@ namespace PrinoVex.Excel2vCard
                 }
                 if (!string.IsNullOrEmpty(f_Contact.QQ))
                 {
-                    strFromPropFile = f_Contact.QQ.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.QQ.TrimEnd('\0').Replace(";", @"\;");
                     if (f_Contact.m_enumContactType.Equals(ContactItem.ContactType.Icloud))
                     {
                         messengerProp = strFromPropFile.Split(':');
@@ -992,7 +980,7 @@ namespace PrinoVex.Excel2vCard
                 }
                 if (!string.IsNullOrEmpty(f_Contact.MSN))
                 {
-                    strFromPropFile = f_Contact.MSN.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.MSN.TrimEnd('\0').Replace(";", @"\;");
                     if (f_Contact.m_enumContactType.Equals(ContactItem.ContactType.Icloud))
                     {
                         messengerProp = strFromPropFile.Split(':');
@@ -1003,7 +991,7 @@ namespace PrinoVex.Excel2vCard
                 }
                 if (!string.IsNullOrEmpty(f_Contact.ICQ))
                 {
-                    strFromPropFile = f_Contact.ICQ.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.ICQ.TrimEnd('\0').Replace(";", @"\;");
                     if (f_Contact.m_enumContactType.Equals(ContactItem.ContactType.Icloud))
                     {
                         messengerProp = strFromPropFile.Split(':');
@@ -1014,7 +1002,7 @@ namespace PrinoVex.Excel2vCard
                 }
                 if (!string.IsNullOrEmpty(f_Contact.JabberID))
                 {
-                    strFromPropFile = f_Contact.JabberID.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.JabberID.TrimEnd('\0').Replace(";", @"\;");
                     if (f_Contact.m_enumContactType.Equals(ContactItem.ContactType.Icloud))
                     {
                         messengerProp = strFromPropFile.Split(':');
@@ -1025,7 +1013,7 @@ namespace PrinoVex.Excel2vCard
                 }
                 if (!string.IsNullOrEmpty(f_Contact.Skype))
                 {
-                    strFromPropFile = f_Contact.Skype.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.Skype.TrimEnd('\0').Replace(";", @"\;");
                     if (f_Contact.m_enumContactType.Equals(ContactItem.ContactType.Icloud))
                     {
                         messengerProp = strFromPropFile.Split(':');
@@ -1036,13 +1024,13 @@ namespace PrinoVex.Excel2vCard
                 }
                 if (!string.IsNullOrEmpty(f_Contact.FaceBook))
                 {
-                    strFromPropFile = f_Contact.FaceBook.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.FaceBook.TrimEnd('\0').Replace(";", @"\;");
                     messengerProp = strFromPropFile.Split(':');
                     f_strVcardData = f_strVcardData + Environment.NewLine + "IMPP;X-SERVICE-TYPE=facebook: " + messengerProp[1] + ":" + messengerProp[2];
                 }
                 if (!string.IsNullOrEmpty(f_Contact.GaduGadu))
                 {
-                    strFromPropFile = f_Contact.GaduGadu.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.GaduGadu.TrimEnd('\0').Replace(";", @"\;");
                     if (f_Contact.m_enumContactType.Equals(ContactItem.ContactType.Icloud))
                         messengerProp = strFromPropFile.Split(':');
                     f_strVcardData = f_strVcardData + Environment.NewLine + "IMPP;X-SERVICE-TYPE=gadugadu: " + messengerProp[1] + ":" + messengerProp[2];
@@ -1050,32 +1038,32 @@ namespace PrinoVex.Excel2vCard
 
                 if (!string.IsNullOrEmpty(f_Contact.XROLE))
                 {
-                    strFromPropFile = f_Contact.XROLE.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.XROLE.TrimEnd('\0').Replace(";", @"\;");
                     f_strVcardData = f_strVcardData + Environment.NewLine + "ROLE:" + strFromPropFile;
                 }
                 if (!string.IsNullOrEmpty(f_Contact.Body))
                 {
-                    strFromPropFile = f_Contact.Body.ToString().TrimEnd('\0').Replace(";", @"\;").Replace('\n', ' ').Replace('\r', ' ');
+                    strFromPropFile = f_Contact.Body.TrimEnd('\0').Replace(";", @"\;").Replace('\n', ' ').Replace('\r', ' ');
                     f_strVcardData = f_strVcardData + Environment.NewLine + "NOTE:" + strFromPropFile;
                 }
                 if (!string.IsNullOrEmpty(f_Contact.XKIND))
                 {
-                    strFromPropFile = f_Contact.XKIND.ToString().TrimEnd('\0').Replace(";", @"\;").Replace('\n', ' ').Replace('\r', ' ');
+                    strFromPropFile = f_Contact.XKIND.TrimEnd('\0').Replace(";", @"\;").Replace('\n', ' ').Replace('\r', ' ');
                     f_strVcardData = f_strVcardData + Environment.NewLine + "KIND:" + strFromPropFile;
                 }
                 if (!string.IsNullOrEmpty(f_Contact.XMEMBER))
                 {
-                    strFromPropFile = f_Contact.XMEMBER.ToString().TrimEnd('\0').Replace(";", @"\;").Replace('\n', ' ').Replace('\r', ' ');
+                    strFromPropFile = f_Contact.XMEMBER.TrimEnd('\0').Replace(";", @"\;").Replace('\n', ' ').Replace('\r', ' ');
                     f_strVcardData = f_strVcardData + Environment.NewLine + "MEMBER:" + strFromPropFile;
                 }
                 if (!string.IsNullOrEmpty(f_Contact.UID))
                 {
-                    strFromPropFile = f_Contact.UID.ToString().TrimEnd('\0').Replace(";", @"\;").Replace('\n', ' ').Replace('\r', ' ');
+                    strFromPropFile = f_Contact.UID.TrimEnd('\0').Replace(";", @"\;").Replace('\n', ' ').Replace('\r', ' ');
                     f_strVcardData = f_strVcardData + Environment.NewLine + "UID:" + strFromPropFile;
                 }
                 if (!string.IsNullOrEmpty(f_Contact.PHOTOURL))
                 {
-                    strFromPropFile = f_Contact.PHOTOURL.ToString().TrimEnd('\0').Replace(";", @"\;").Replace('\n', ' ').Replace('\r', ' ');
+                    strFromPropFile = f_Contact.PHOTOURL.TrimEnd('\0').Replace(";", @"\;").Replace('\n', ' ').Replace('\r', ' ');
                     f_strVcardData = f_strVcardData + Environment.NewLine + "PHOTO URL:" + strFromPropFile;
                 }
 
@@ -1088,7 +1076,7 @@ namespace PrinoVex.Excel2vCard
 
                 if (!string.IsNullOrEmpty(f_Contact.BusinessAddressPostOfficeBox))
                 {
-                    strFromPropFile = f_Contact.BusinessAddressPostOfficeBox.ToString().TrimEnd('\0').Replace(";", @"\;") + ";";
+                    strFromPropFile = f_Contact.BusinessAddressPostOfficeBox.TrimEnd('\0').Replace(";", @"\;") + ";";
                 }
                 else
                 {
@@ -1096,7 +1084,7 @@ namespace PrinoVex.Excel2vCard
                 }
                 if (!string.IsNullOrEmpty(f_Contact.BusinessAddressStreet))
                 {
-                    strFromPropFile = strFromPropFile + f_Contact.BusinessAddressStreet.ToString().TrimEnd('\0').Replace(";", @"\;") + ";";
+                    strFromPropFile = strFromPropFile + f_Contact.BusinessAddressStreet.TrimEnd('\0').Replace(";", @"\;") + ";";
                 }
                 else
                 {
@@ -1104,7 +1092,7 @@ namespace PrinoVex.Excel2vCard
                 }
                 if (!string.IsNullOrEmpty(f_Contact.BusinessAddressCity))
                 {
-                    strFromPropFile = strFromPropFile + f_Contact.BusinessAddressCity.ToString().TrimEnd('\0').Replace(";", @"\;") + ";";
+                    strFromPropFile = strFromPropFile + f_Contact.BusinessAddressCity.TrimEnd('\0').Replace(";", @"\;") + ";";
                 }
                 else
                 {
@@ -1112,7 +1100,7 @@ namespace PrinoVex.Excel2vCard
                 }
                 if (!string.IsNullOrEmpty(f_Contact.BusinessAddressState))
                 {
-                    strFromPropFile = strFromPropFile + f_Contact.BusinessAddressState.ToString().TrimEnd('\0').Replace(";", @"\;") + ";";
+                    strFromPropFile = strFromPropFile + f_Contact.BusinessAddressState.TrimEnd('\0').Replace(";", @"\;") + ";";
                 }
                 else
                 {
@@ -1120,7 +1108,7 @@ namespace PrinoVex.Excel2vCard
                 }
                 if (!string.IsNullOrEmpty(f_Contact.BusinessAddressPostalCode))
                 {
-                    strFromPropFile = strFromPropFile + f_Contact.BusinessAddressPostalCode.ToString().TrimEnd('\0').Replace(";", @"\;") + ";";
+                    strFromPropFile = strFromPropFile + f_Contact.BusinessAddressPostalCode.TrimEnd('\0').Replace(";", @"\;") + ";";
                 }
                 else
                 {
@@ -1128,15 +1116,15 @@ namespace PrinoVex.Excel2vCard
                 }
                 if (!string.IsNullOrEmpty(f_Contact.BusinessAddressCountry))
                 {
-                    strFromPropFile = strFromPropFile + f_Contact.BusinessAddressCountry.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = strFromPropFile + f_Contact.BusinessAddressCountry.TrimEnd('\0').Replace(";", @"\;");
                 }
-                if ((!string.IsNullOrEmpty(f_Contact.BusinessAddressPostOfficeBox)) || ((!string.IsNullOrEmpty(f_Contact.BusinessAddressStreet))) || ((!string.IsNullOrEmpty(f_Contact.BusinessAddressCity))) || ((!string.IsNullOrEmpty(f_Contact.BusinessAddressPostalCode))))
+                if (!string.IsNullOrEmpty(f_Contact.BusinessAddressPostOfficeBox) || !string.IsNullOrEmpty(f_Contact.BusinessAddressStreet) || !string.IsNullOrEmpty(f_Contact.BusinessAddressCity) || !string.IsNullOrEmpty(f_Contact.BusinessAddressPostalCode))
                 {
                     // A newline inside any address part would break the vCard line, so it is
                     // replaced with ";".
-                    if (strFromPropFile.Contains(lineBreak[0]))
+                    if (strFromPropFile.Contains("\n"))
                     {
-                        strFromPropFile = strFromPropFile.Replace(lineBreak[0], ";");
+                        strFromPropFile = strFromPropFile.Replace("\n", ";");
                     }
                     f_strVcardData = f_strVcardData + Environment.NewLine + "item1.ADR;TYPE=WORK:" + strFromPropFile;
                     // The item1 group prefix ties this country line to the ADR line above it.
@@ -1158,7 +1146,7 @@ namespace PrinoVex.Excel2vCard
 
                 if (!string.IsNullOrEmpty(f_Contact.HomeAddressPostOfficeBox))
                 {
-                    strFromPropFile = f_Contact.HomeAddressPostOfficeBox.ToString().TrimEnd('\0').Replace(";", @"\;") + ";";
+                    strFromPropFile = f_Contact.HomeAddressPostOfficeBox.TrimEnd('\0').Replace(";", @"\;") + ";";
                 }
                 else
                 {
@@ -1166,7 +1154,7 @@ namespace PrinoVex.Excel2vCard
                 }
                 if (!string.IsNullOrEmpty(f_Contact.HomeAddressStreet))
                 {
-                    strFromPropFile = strFromPropFile + f_Contact.HomeAddressStreet.ToString().TrimEnd('\0').Replace(";", @"\;") + ";";
+                    strFromPropFile = strFromPropFile + f_Contact.HomeAddressStreet.TrimEnd('\0').Replace(";", @"\;") + ";";
                 }
                 else
                 {
@@ -1174,7 +1162,7 @@ namespace PrinoVex.Excel2vCard
                 }
                 if (!string.IsNullOrEmpty(f_Contact.HomeAddressCity))
                 {
-                    strFromPropFile = strFromPropFile + f_Contact.HomeAddressCity.ToString().TrimEnd('\0').Replace(";", @"\;") + ";";
+                    strFromPropFile = strFromPropFile + f_Contact.HomeAddressCity.TrimEnd('\0').Replace(";", @"\;") + ";";
                 }
                 else
                 {
@@ -1182,7 +1170,7 @@ namespace PrinoVex.Excel2vCard
                 }
                 if (!string.IsNullOrEmpty(f_Contact.HomeAddressState))
                 {
-                    strFromPropFile = strFromPropFile + f_Contact.HomeAddressState.ToString().TrimEnd('\0').Replace(";", @"\;") + ";";
+                    strFromPropFile = strFromPropFile + f_Contact.HomeAddressState.TrimEnd('\0').Replace(";", @"\;") + ";";
                 }
                 else
                 {
@@ -1190,7 +1178,7 @@ namespace PrinoVex.Excel2vCard
                 }
                 if (!string.IsNullOrEmpty(f_Contact.HomeAddressPostalCode))
                 {
-                    strFromPropFile = strFromPropFile + f_Contact.HomeAddressPostalCode.ToString().TrimEnd('\0').Replace(";", @"\;") + ";";
+                    strFromPropFile = strFromPropFile + f_Contact.HomeAddressPostalCode.TrimEnd('\0').Replace(";", @"\;") + ";";
                 }
                 else
                 {
@@ -1198,17 +1186,17 @@ namespace PrinoVex.Excel2vCard
                 }
                 if (!string.IsNullOrEmpty(f_Contact.HomeAddressCountry))
                 {
-                    strFromPropFile = strFromPropFile + f_Contact.HomeAddressCountry.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = strFromPropFile + f_Contact.HomeAddressCountry.TrimEnd('\0').Replace(";", @"\;");
                 }
                 else
                 {
                     strFromPropFile += ";";
                 }
-                if ((!string.IsNullOrEmpty(f_Contact.HomeAddressPostOfficeBox)) || ((!string.IsNullOrEmpty(f_Contact.HomeAddressStreet))) || ((!string.IsNullOrEmpty(f_Contact.HomeAddressCity))) || ((!string.IsNullOrEmpty(f_Contact.HomeAddressCountryCode))) || ((!string.IsNullOrEmpty(f_Contact.HomeAddressPostalCode))))
+                if (!string.IsNullOrEmpty(f_Contact.HomeAddressPostOfficeBox) || !string.IsNullOrEmpty(f_Contact.HomeAddressStreet) || !string.IsNullOrEmpty(f_Contact.HomeAddressCity) || !string.IsNullOrEmpty(f_Contact.HomeAddressCountryCode) || !string.IsNullOrEmpty(f_Contact.HomeAddressPostalCode))
                 {
-                    if (strFromPropFile.Contains(lineBreak[0]))
+                    if (strFromPropFile.Contains("\n"))
                     {
-                        strFromPropFile = strFromPropFile.Replace(lineBreak[0], ";");
+                        strFromPropFile = strFromPropFile.Replace("\n", ";");
                     }
                     f_strVcardData = f_strVcardData + Environment.NewLine + "item2.ADR;TYPE=HOME:" + strFromPropFile;
                     f_strVcardData = f_strVcardData + Environment.NewLine + "item2.X-ABADR:" + f_Contact.HomeAddressCountry;
@@ -1229,7 +1217,7 @@ namespace PrinoVex.Excel2vCard
 
                 if (!string.IsNullOrEmpty(f_Contact.OtherAddressPostOfficeBox))
                 {
-                    strFromPropFile = f_Contact.OtherAddressPostOfficeBox.ToString().TrimEnd('\0').Replace(";", @"\;") + ";";
+                    strFromPropFile = f_Contact.OtherAddressPostOfficeBox.TrimEnd('\0').Replace(";", @"\;") + ";";
                 }
                 else
                 {
@@ -1237,7 +1225,7 @@ namespace PrinoVex.Excel2vCard
                 }
                 if (!string.IsNullOrEmpty(f_Contact.OtherAddressStreet))
                 {
-                    strFromPropFile = strFromPropFile + f_Contact.OtherAddressStreet.ToString().TrimEnd('\0').Replace(";", @"\;") + ";";
+                    strFromPropFile = strFromPropFile + f_Contact.OtherAddressStreet.TrimEnd('\0').Replace(";", @"\;") + ";";
                 }
                 else
                 {
@@ -1245,7 +1233,7 @@ namespace PrinoVex.Excel2vCard
                 }
                 if (!string.IsNullOrEmpty(f_Contact.OtherAddressCity))
                 {
-                    strFromPropFile = strFromPropFile + f_Contact.OtherAddressCity.ToString().TrimEnd('\0').Replace(";", @"\;") + ";";
+                    strFromPropFile = strFromPropFile + f_Contact.OtherAddressCity.TrimEnd('\0').Replace(";", @"\;") + ";";
                 }
                 else
                 {
@@ -1253,7 +1241,7 @@ namespace PrinoVex.Excel2vCard
                 }
                 if (!string.IsNullOrEmpty(f_Contact.OtherAddressState))
                 {
-                    strFromPropFile = strFromPropFile + f_Contact.OtherAddressState.ToString().TrimEnd('\0').Replace(";", @"\;") + ";";
+                    strFromPropFile = strFromPropFile + f_Contact.OtherAddressState.TrimEnd('\0').Replace(";", @"\;") + ";";
                 }
                 else
                 {
@@ -1261,7 +1249,7 @@ namespace PrinoVex.Excel2vCard
                 }
                 if (!string.IsNullOrEmpty(f_Contact.OtherAddressPostalCode))
                 {
-                    strFromPropFile = strFromPropFile + f_Contact.OtherAddressPostalCode.ToString().TrimEnd('\0').Replace(";", @"\;") + ";";
+                    strFromPropFile = strFromPropFile + f_Contact.OtherAddressPostalCode.TrimEnd('\0').Replace(";", @"\;") + ";";
                 }
                 else
                 {
@@ -1269,13 +1257,13 @@ namespace PrinoVex.Excel2vCard
                 }
                 if (!string.IsNullOrEmpty(f_Contact.OtherAddressCountry))
                 {
-                    strFromPropFile = strFromPropFile + f_Contact.OtherAddressCountry.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = strFromPropFile + f_Contact.OtherAddressCountry.TrimEnd('\0').Replace(";", @"\;");
                 }
-                if ((!string.IsNullOrEmpty(f_Contact.OtherAddress)) || ((!string.IsNullOrEmpty(f_Contact.OtherAddressStreet))) || ((!string.IsNullOrEmpty(f_Contact.OtherAddressCity))) || ((!string.IsNullOrEmpty(f_Contact.OtherAddressCountryCode))) || ((!string.IsNullOrEmpty(f_Contact.OtherAddressPostalCode))))
+                if (!string.IsNullOrEmpty(f_Contact.OtherAddress) || !string.IsNullOrEmpty(f_Contact.OtherAddressStreet) || !string.IsNullOrEmpty(f_Contact.OtherAddressCity) || !string.IsNullOrEmpty(f_Contact.OtherAddressCountryCode) || !string.IsNullOrEmpty(f_Contact.OtherAddressPostalCode))
                 {
-                    if (strFromPropFile.Contains(lineBreak[0]))
+                    if (strFromPropFile.Contains("\n"))
                     {
-                        strFromPropFile = strFromPropFile.Replace(lineBreak[0], ";");
+                        strFromPropFile = strFromPropFile.Replace("\n", ";");
                     }
 
                     f_strVcardData = f_strVcardData + Environment.NewLine + "item3.ADR;TYPE=OTHER:" + strFromPropFile;
@@ -1285,110 +1273,110 @@ namespace PrinoVex.Excel2vCard
 
                 if (!string.IsNullOrEmpty(f_Contact.XMS_OL_DEFAULT_POSTAL_ADDRESS))
                 {
-                    strFromPropFile = f_Contact.XMS_OL_DEFAULT_POSTAL_ADDRESS.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.XMS_OL_DEFAULT_POSTAL_ADDRESS.TrimEnd('\0').Replace(";", @"\;");
                 }
 
                 #region "Telephone"
 
                 if (!string.IsNullOrEmpty(f_Contact.MobileTelephoneNumber))
                 {
-                    strFromPropFile = f_Contact.MobileTelephoneNumber.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.MobileTelephoneNumber.TrimEnd('\0').Replace(";", @"\;");
                     f_strVcardData = f_strVcardData + Environment.NewLine + "TEL;TYPE=CELL:" + strFromPropFile;
                 }
 
                 if (!string.IsNullOrEmpty(f_Contact.XIPhone))
                 {
-                    strFromPropFile = f_Contact.XIPhone.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.XIPhone.TrimEnd('\0').Replace(";", @"\;");
                     f_strVcardData = f_strVcardData + Environment.NewLine + "TEL;TYPE=IPHONE:" + strFromPropFile;
                 }
                 if (!string.IsNullOrEmpty(f_Contact.HomeTelephoneNumber))
                 {
-                    strFromPropFile = f_Contact.HomeTelephoneNumber.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.HomeTelephoneNumber.TrimEnd('\0').Replace(";", @"\;");
                     f_strVcardData = f_strVcardData + Environment.NewLine + "TEL;TYPE=HOME:" + strFromPropFile;
                 }
                 if (!string.IsNullOrEmpty(f_Contact.BusinessTelephoneNumber))
                 {
-                    strFromPropFile = f_Contact.BusinessTelephoneNumber.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.BusinessTelephoneNumber.TrimEnd('\0').Replace(";", @"\;");
                     f_strVcardData = f_strVcardData + Environment.NewLine + "TEL;TYPE=WORK:" + strFromPropFile;
                 }
                 if (!string.IsNullOrEmpty(f_Contact.Business2TelephoneNumber))
                 {
-                    strFromPropFile = f_Contact.Business2TelephoneNumber.ToString().TrimEnd('\0').Replace(";", @"\;");
-                    f_strVcardData = f_strVcardData + Environment.NewLine + "TEL;" + "WORK;" + "VOICE" + ":" + strFromPropFile;
+                    strFromPropFile = f_Contact.Business2TelephoneNumber.TrimEnd('\0').Replace(";", @"\;");
+                    f_strVcardData = f_strVcardData + Environment.NewLine + "TEL;WORK;VOICE:" + strFromPropFile;
                 }
                 if (!string.IsNullOrEmpty(f_Contact.XMainPhone))
                 {
-                    strFromPropFile = f_Contact.XMainPhone.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.XMainPhone.TrimEnd('\0').Replace(";", @"\;");
                     f_strVcardData = f_strVcardData + Environment.NewLine + "TEL;TYPE=MAIN:" + strFromPropFile;
                 }
                 if (!string.IsNullOrEmpty(f_Contact.HomeFaxNumber))
                 {
-                    strFromPropFile = f_Contact.HomeFaxNumber.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.HomeFaxNumber.TrimEnd('\0').Replace(";", @"\;");
                     f_strVcardData = f_strVcardData + Environment.NewLine + "TEL;TYPE=HOME;TYPE=FAX:" + strFromPropFile;
                 }
                 if (!string.IsNullOrEmpty(f_Contact.BusinessFaxNumber))
                 {
-                    strFromPropFile = f_Contact.BusinessFaxNumber.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.BusinessFaxNumber.TrimEnd('\0').Replace(";", @"\;");
                     f_strVcardData = f_strVcardData + Environment.NewLine + "TEL;TYPE=WORK;TYPE=FAX:" + strFromPropFile;
                 }
                 if (!string.IsNullOrEmpty(f_Contact.PagerNumber))
                 {
-                    strFromPropFile = f_Contact.PagerNumber.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.PagerNumber.TrimEnd('\0').Replace(";", @"\;");
                     f_strVcardData = f_strVcardData + Environment.NewLine + "TEL;TYPE=PAGER:" + strFromPropFile;
                 }
                 if (!string.IsNullOrEmpty(f_Contact.CarTelephoneNumber))
                 {
-                    strFromPropFile = f_Contact.CarTelephoneNumber.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.CarTelephoneNumber.TrimEnd('\0').Replace(";", @"\;");
                     f_strVcardData = f_strVcardData + Environment.NewLine + "TEL;CAR:" + strFromPropFile;
                 }
                 if (!string.IsNullOrEmpty(f_Contact.OtherTelephoneNumber))
                 {
-                    strFromPropFile = f_Contact.OtherTelephoneNumber.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.OtherTelephoneNumber.TrimEnd('\0').Replace(";", @"\;");
                     f_strVcardData = f_strVcardData + Environment.NewLine + "TEL;VOICE:" + strFromPropFile;
                 }
                 if (!string.IsNullOrEmpty(f_Contact.OtherFaxNumber))
                 {
-                    strFromPropFile = f_Contact.OtherFaxNumber.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.OtherFaxNumber.TrimEnd('\0').Replace(";", @"\;");
                     f_strVcardData = f_strVcardData + Environment.NewLine + "TEL;FAX:" + strFromPropFile;
                 }
                 if (!string.IsNullOrEmpty(f_Contact.Home2TelephoneNumber))
                 {
-                    strFromPropFile = f_Contact.Home2TelephoneNumber.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.Home2TelephoneNumber.TrimEnd('\0').Replace(";", @"\;");
                     f_strVcardData = f_strVcardData + Environment.NewLine + "TEL;HOME:" + strFromPropFile;
                 }
                 if (!string.IsNullOrEmpty(f_Contact.ISDNNumber))
                 {
-                    strFromPropFile = f_Contact.ISDNNumber.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.ISDNNumber.TrimEnd('\0').Replace(";", @"\;");
                     f_strVcardData = f_strVcardData + Environment.NewLine + "TEL;ISDN:" + strFromPropFile;
                 }
                 if (!string.IsNullOrEmpty(f_Contact.PrimaryTelephoneNumber))
                 {
-                    strFromPropFile = f_Contact.PrimaryTelephoneNumber.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.PrimaryTelephoneNumber.TrimEnd('\0').Replace(";", @"\;");
                     f_strVcardData = f_strVcardData + Environment.NewLine + "TEL;PREF:" + strFromPropFile;
                 }
                 if (!string.IsNullOrEmpty(f_Contact.AssistantTelephoneNumber))
                 {
-                    strFromPropFile = f_Contact.AssistantTelephoneNumber.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.AssistantTelephoneNumber.TrimEnd('\0').Replace(";", @"\;");
                     f_strVcardData = f_strVcardData + Environment.NewLine + "X-MS-TEL;VOICE;ASSISTANT:" + strFromPropFile;
                 }
                 if (!string.IsNullOrEmpty(f_Contact.CompanyMainTelephoneNumber))
                 {
-                    strFromPropFile = f_Contact.CompanyMainTelephoneNumber.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.CompanyMainTelephoneNumber.TrimEnd('\0').Replace(";", @"\;");
                     f_strVcardData = f_strVcardData + Environment.NewLine + "X-MS-TEL;VOICE;COMPANY:" + strFromPropFile;
                 }
                 if (!string.IsNullOrEmpty(f_Contact.CallbackTelephoneNumber))
                 {
-                    strFromPropFile = f_Contact.CallbackTelephoneNumber.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.CallbackTelephoneNumber.TrimEnd('\0').Replace(";", @"\;");
                     f_strVcardData = f_strVcardData + Environment.NewLine + "X-MS-TEL;VOICE;CALLBACK:" + strFromPropFile;
                 }
                 if (!string.IsNullOrEmpty(f_Contact.RadioTelephoneNumber))
                 {
-                    strFromPropFile = f_Contact.RadioTelephoneNumber.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.RadioTelephoneNumber.TrimEnd('\0').Replace(";", @"\;");
                     f_strVcardData = f_strVcardData + Environment.NewLine + "X-MS-TEL;VOICE;RADIO:" + strFromPropFile;
                 }
                 if (!string.IsNullOrEmpty(f_Contact.TTYTDDTelephoneNumber))
                 {
-                    strFromPropFile = f_Contact.TTYTDDTelephoneNumber.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.TTYTDDTelephoneNumber.TrimEnd('\0').Replace(";", @"\;");
                     f_strVcardData = f_strVcardData + Environment.NewLine + "X-MS-TEL;TTYTDD:" + strFromPropFile;
                 }
 
@@ -1396,23 +1384,23 @@ namespace PrinoVex.Excel2vCard
 
                 if (!string.IsNullOrEmpty(f_Contact.PersonalHomePage))
                 {
-                    strFromPropFile = f_Contact.PersonalHomePage.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.PersonalHomePage.TrimEnd('\0').Replace(";", @"\;");
                     f_strVcardData = f_strVcardData + Environment.NewLine + "URL;HOME:" + strFromPropFile;
                 }
                 if (!string.IsNullOrEmpty(f_Contact.BusinessHomePage))
                 {
-                    strFromPropFile = f_Contact.BusinessHomePage.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.BusinessHomePage.TrimEnd('\0').Replace(";", @"\;");
                     f_strVcardData = f_strVcardData + Environment.NewLine + "URL;WORK:" + strFromPropFile;
                 }
                 if (!string.IsNullOrEmpty(f_Contact.Profession))
                 {
-                    strFromPropFile = f_Contact.Profession.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.Profession.TrimEnd('\0').Replace(";", @"\;");
                     f_strVcardData = f_strVcardData + Environment.NewLine + "URL;ROLE:" + strFromPropFile;
                 }
 
                 // DateTime.MinValue marks an unset anniversary. Month and day are zero-padded by
                 // hand, so year 2020, month 3, day 5 gives "2020-03-05".
-                if (!object.Equals(f_Contact.Anniversary, DateTime.MinValue))
+                if (f_Contact.Anniversary != DateTime.MinValue)
                 {
                     value = f_Contact.Anniversary.Year.ToString() + "-";
                     value += (f_Contact.Anniversary.Month < 10) ? "0" + f_Contact.Anniversary.Month.ToString() + "-" : f_Contact.Anniversary.Month.ToString() + "-";
@@ -1425,89 +1413,86 @@ namespace PrinoVex.Excel2vCard
                 // All three addresses are written with PREF, in the order 3, 2, 1.
                 if (!string.IsNullOrEmpty(f_Contact.Email3Address))
                 {
-                    strFromPropFile = f_Contact.Email3Address.ToString().TrimEnd('\0').Replace(";", @"\;");
-                    value = f_Contact.Email3Address.ToString();
+                    strFromPropFile = f_Contact.Email3Address.TrimEnd('\0').Replace(";", @"\;");
                     f_strVcardData = f_strVcardData + Environment.NewLine + "EMAIL;PREF;INTERNET:" + strFromPropFile;
                 }
                 if (!string.IsNullOrEmpty(f_Contact.Email2Address))
                 {
-                    strFromPropFile = f_Contact.Email2Address.ToString().TrimEnd('\0').Replace(";", @"\;");
-                    value = f_Contact.Email2Address.ToString();
+                    strFromPropFile = f_Contact.Email2Address.TrimEnd('\0').Replace(";", @"\;");
                     f_strVcardData = f_strVcardData + Environment.NewLine + "EMAIL;PREF;INTERNET:" + strFromPropFile;
                 }
                 if (!string.IsNullOrEmpty(f_Contact.Email1Address))
                 {
-                    strFromPropFile = f_Contact.Email1Address.ToString().TrimEnd('\0').Replace(";", @"\;");
-                    value = f_Contact.Email1Address.ToString();
+                    strFromPropFile = f_Contact.Email1Address.TrimEnd('\0').Replace(";", @"\;");
                     f_strVcardData = f_strVcardData + Environment.NewLine + "EMAIL;PREF;INTERNET:" + strFromPropFile;
                 }
                 if (!string.IsNullOrEmpty(f_Contact.TelexNumber))
                 {
-                    strFromPropFile = f_Contact.TelexNumber.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.TelexNumber.TrimEnd('\0').Replace(";", @"\;");
                     f_strVcardData = f_strVcardData + Environment.NewLine + "EMAIL;TLX:" + strFromPropFile;
                 }
                 if (!string.IsNullOrEmpty(f_Contact.IMAddress))
                 {
-                    strFromPropFile = f_Contact.IMAddress.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.IMAddress.TrimEnd('\0').Replace(";", @"\;");
                     f_strVcardData = f_strVcardData + Environment.NewLine + "X-MS-IMADDRESS;CHARSET=utf-8:" + strFromPropFile;
                 }
                 if (!string.IsNullOrEmpty(f_Contact.User1))
                 {
-                    strFromPropFile = f_Contact.User1.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.User1.TrimEnd('\0').Replace(";", @"\;");
                     f_strVcardData = f_strVcardData + Environment.NewLine + "X-MS-TEXT;CUSTOM1;CHARSET=utf-8:" + strFromPropFile;
                 }
                 if (!string.IsNullOrEmpty(f_Contact.User2))
                 {
-                    strFromPropFile = f_Contact.User2.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.User2.TrimEnd('\0').Replace(";", @"\;");
                     f_strVcardData = f_strVcardData + Environment.NewLine + "X-MS-TEXT;CUSTOM2;CHARSET=utf-8::" + strFromPropFile;
                 }
                 if (!string.IsNullOrEmpty(f_Contact.User3))
                 {
-                    strFromPropFile = f_Contact.User3.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.User3.TrimEnd('\0').Replace(";", @"\;");
                     f_strVcardData = f_strVcardData + Environment.NewLine + "X-MS-TEXT;CUSTOM3;CHARSET=utf-8::" + strFromPropFile;
                 }
                 if (!string.IsNullOrEmpty(f_Contact.User4))
                 {
-                    strFromPropFile = f_Contact.User4.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.User4.TrimEnd('\0').Replace(";", @"\;");
                     f_strVcardData = f_strVcardData + Environment.NewLine + "X-MS-TEXT;CUSTOM4;CHARSET=utf-8::" + strFromPropFile;
                 }
                 if (!string.IsNullOrEmpty(f_Contact.ManagerName))
                 {
-                    strFromPropFile = f_Contact.ManagerName.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.ManagerName.TrimEnd('\0').Replace(";", @"\;");
                     f_strVcardData = f_strVcardData + Environment.NewLine + "X-MS-MANAGER:" + strFromPropFile;
                 }
                 if (!string.IsNullOrEmpty(f_Contact.AssistantName))
                 {
-                    strFromPropFile = f_Contact.AssistantName.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.AssistantName.TrimEnd('\0').Replace(";", @"\;");
                     f_strVcardData = f_strVcardData + Environment.NewLine + "X-MS-ASSISTANT:" + strFromPropFile;
                 }
                 if (!string.IsNullOrEmpty(f_Contact.Spouse))
                 {
-                    strFromPropFile = f_Contact.Spouse.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.Spouse.TrimEnd('\0').Replace(";", @"\;");
                     f_strVcardData = f_strVcardData + Environment.NewLine + "X-MS-SPOUSE:" + strFromPropFile;
                 }
                 if (!string.IsNullOrEmpty(f_Contact.InternetFreeBusyAddress))
                 {
-                    strFromPropFile = f_Contact.InternetFreeBusyAddress.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.InternetFreeBusyAddress.TrimEnd('\0').Replace(";", @"\;");
                     f_strVcardData = f_strVcardData + Environment.NewLine + "FBURL:" + strFromPropFile;
                 }
 
                 if (!string.IsNullOrEmpty(f_Contact.XSKYPE_PROFILE))
                 {
-                    strFromPropFile = f_Contact.XSKYPE_PROFILE.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.XSKYPE_PROFILE.TrimEnd('\0').Replace(";", @"\;");
                     f_strVcardData = f_strVcardData + Environment.NewLine + "X-SKYPE-PROFILE:" + strFromPropFile;
                 }
                 if (!string.IsNullOrEmpty(f_Contact.AIM))
                 {
-                    strFromPropFile = f_Contact.XSKYPE_PROFILE.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.XSKYPE_PROFILE.TrimEnd('\0').Replace(";", @"\;");
                     f_strVcardData = f_strVcardData + Environment.NewLine + "X-SKYPE-PROFILE:" + strFromPropFile;
                 }
                 if (!string.IsNullOrEmpty(f_Contact.XPRODID))
                 {
-                    strFromPropFile = f_Contact.XPRODID.ToString().TrimEnd('\0').Replace(";", @"\;");
+                    strFromPropFile = f_Contact.XPRODID.TrimEnd('\0').Replace(";", @"\;");
                     f_strVcardData = f_strVcardData + Environment.NewLine + "PRODID:" + strFromPropFile;
                 }
-                if (!object.Equals(f_Contact.XREV, DateTime.MinValue))
+                if (f_Contact.XREV != DateTime.MinValue)
                 {
                     strFromPropFile = f_Contact.XREV.ToString().TrimEnd('\0').Replace(";", @"\;");
                     f_strVcardData = f_strVcardData + Environment.NewLine + "REV:" + strFromPropFile;
@@ -1995,10 +1980,8 @@ namespace PrinoVex.Excel2vCard
                 // the form closes, because ExportStart and getOutlookProp read them again.
                 excelWorksheet = excelWorkbook.Sheets[1];
                 excelRange = excelWorksheet.UsedRange;
-                int rowCountTemp = excelRange.Rows.Count;
-
                 // Set TotalItemCount.
-                TotalItemCount = rowCountTemp - 1;
+                TotalItemCount = excelRange.Rows.Count - 1;
 
                 int colCount = excelRange.Columns.Count;
 
@@ -2011,10 +1994,10 @@ namespace PrinoVex.Excel2vCard
                             // Each header text becomes a DataTable column name. A blank header
                             // (null Value2) or a duplicate name throws here; the inner catch skips
                             // that column and moves on.
-                            dt.Columns.Add((excelRange.Cells[1, columnCount].Value2).ToString());
+                            dt.Columns.Add(excelRange.Cells[1, columnCount].Value2.ToString());
 
-                            if ((excelRange.Cells[1, columnCount].Value2).ToString() != null)
-                                lstExcelItems.Add((excelRange.Cells[1, columnCount].Value2).ToString());
+                            if (excelRange.Cells[1, columnCount].Value2.ToString() != null)
+                                lstExcelItems.Add(excelRange.Cells[1, columnCount].Value2.ToString());
                         }
                         catch (Exception)
                         {
