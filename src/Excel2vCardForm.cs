@@ -23,7 +23,7 @@ namespace PrinoVex.Excel2vCard
 {
     public partial class Excel2vCardForm : Form
     {
-        #region "Global Declartion"
+        #region "Global Declaration"
 
         private Excel._Worksheet excelWorksheet = null;
         private Excel.Application excelApp = null;
@@ -704,7 +704,7 @@ namespace PrinoVex.Excel2vCard
         private bool getOutlookProp(out string outlookProp, int columnCount)
         {
             outlookProp = null;
-            bool flag = false;
+            bool isMapped = false;
             try
             {
                 Excel.Range headerRange = (Excel.Range)excelWorksheet.Columns.Cells[1, columnCount];
@@ -712,16 +712,16 @@ namespace PrinoVex.Excel2vCard
                 if (!string.IsNullOrEmpty(excelProp))
                     dicMapPropertyValue.TryGetValue(excelProp, out outlookProp);
                 if (string.IsNullOrEmpty(outlookProp))
-                    flag = false;
+                    isMapped = false;
                 else
-                    flag = true;
+                    isMapped = true;
             }
             catch (Exception ex)
             {
                 m_objLogFile.Error("Excel2vCard -> getOutlookProp()", ex);
                 m_objLogFile.Error("StackTrace: " + ex.StackTrace);
             }
-            return flag;
+            return isMapped;
         }
 
         /// <summary>
@@ -1541,7 +1541,7 @@ namespace PrinoVex.Excel2vCard
         /// Writes one card. In single-file mode it appends to an existing .vcf in the folder. In
         /// per-contact mode it never overwrites an existing file: it picks a numbered name instead.
         /// </summary>
-        private void SavevCard(string p_DestinationbPath, string f_strVCardData, bool p_AllContactInSingleVcf)
+        private void SavevCard(string p_DestinationPath, string f_strVCardData, bool p_AllContactInSingleVcf)
         {
             FileStream fs = null;
             BinaryWriter bw = null;
@@ -1549,18 +1549,18 @@ namespace PrinoVex.Excel2vCard
             {
                 if (p_AllContactInSingleVcf)
                 {
-                    string pPatmName = Path.GetDirectoryName(p_DestinationbPath);
+                    string folderPath = Path.GetDirectoryName(p_DestinationPath);
 
                     // system cannot find the path specified
-                    if (!Directory.Exists(pPatmName))
+                    if (!Directory.Exists(folderPath))
                     {
-                        Directory.CreateDirectory(pPatmName);
+                        Directory.CreateDirectory(folderPath);
                     }
 
                     // The export folder is new and time-stamped, so the first card creates the
                     // .vcf and every later card finds that file and appends to it. Any .vcf
                     // already present in the folder would receive the cards instead.
-                    string[] vcfarr = Directory.GetFiles(pPatmName, "*.vcf");
+                    string[] vcfarr = Directory.GetFiles(folderPath, "*.vcf");
                     if (vcfarr.Length > 0)
                     {
                         string vcfFilename = vcfarr[0];
@@ -1571,9 +1571,9 @@ namespace PrinoVex.Excel2vCard
                     }
                     else
                     {
-                        if (!File.Exists(p_DestinationbPath))
+                        if (!File.Exists(p_DestinationPath))
                         {
-                            fs = File.Create(p_DestinationbPath);
+                            fs = File.Create(p_DestinationPath);
                             bw = new BinaryWriter(fs, Encoding.UTF8);
                             // UTF8.GetBytes writes no byte-order mark, so the file holds just the
                             // encoded card text.
@@ -1581,7 +1581,7 @@ namespace PrinoVex.Excel2vCard
                         }
                         else
                         {
-                            using (StreamWriter w = File.AppendText(p_DestinationbPath))
+                            using (StreamWriter w = File.AppendText(p_DestinationPath))
                             {
                                 w.WriteLine(f_strVCardData);
                             }
@@ -1590,18 +1590,18 @@ namespace PrinoVex.Excel2vCard
                 }
                 else
                 {
-                    if (File.Exists(p_DestinationbPath))
+                    if (File.Exists(p_DestinationPath))
                     {
                         int i = 0;
-                        String uniquenameoffile = p_DestinationbPath;
-                        string extension = Path.GetExtension(p_DestinationbPath);
-                        p_DestinationbPath = Path.GetFileNameWithoutExtension(uniquenameoffile);
+                        String uniquenameoffile = p_DestinationPath;
+                        string extension = Path.GetExtension(p_DestinationPath);
+                        p_DestinationPath = Path.GetFileNameWithoutExtension(uniquenameoffile);
                         string path = Path.GetDirectoryName(uniquenameoffile);
                         // Adds a counter until the name is free. For example, if "Jane.vcf"
                         // exists, the card goes to "Jane(1).vcf", then "Jane(2).vcf", and so on.
                         while (File.Exists(uniquenameoffile))
                         {
-                            uniquenameoffile = path + "\\" + p_DestinationbPath + "(" + (++i) + ")" + extension;
+                            uniquenameoffile = path + "\\" + p_DestinationPath + "(" + (++i) + ")" + extension;
                         }
                         fs = File.Create(uniquenameoffile);
                         bw = new BinaryWriter(fs, System.Text.Encoding.Default);
@@ -1610,7 +1610,7 @@ namespace PrinoVex.Excel2vCard
                     }
                     else
                     {
-                        fs = File.Create(p_DestinationbPath);
+                        fs = File.Create(p_DestinationPath);
                         bw = new BinaryWriter(fs, Encoding.UTF8);
                         bw.Write(Encoding.UTF8.GetBytes(f_strVCardData));
                     }
@@ -1835,7 +1835,7 @@ namespace PrinoVex.Excel2vCard
 
         private void btnRemove_Click(object sender, EventArgs e)
         {
-            string strMapSelcted = null;
+            string strMapSelected = null;
             string[] splitString = new string[] { "--------->" };
             try
             {
@@ -1843,12 +1843,12 @@ namespace PrinoVex.Excel2vCard
                 {
                     if (mappedbox.SelectedIndex != -1)
                     {
-                        strMapSelcted = mappedbox.Items[mappedbox.SelectedIndex].ToString();
+                        strMapSelected = mappedbox.Items[mappedbox.SelectedIndex].ToString();
                         mappedbox.Items.RemoveAt(mappedbox.SelectedIndex);
                         // Splitting on the arrow leaves the padding spaces around both halves,
                         // hence the Trim before the mapping is dropped and the names go back into
                         // their combo boxes.
-                        string[] values = strMapSelcted.Split(splitString, StringSplitOptions.None);
+                        string[] values = strMapSelected.Split(splitString, StringSplitOptions.None);
                         dicMapPropertyValue.Remove(values[0].Trim());
                         if (!comboBoxExcelFileds.Items.Contains(values[0].Trim()))
                             comboBoxExcelFileds.Items.Add(values[0].Trim());
@@ -1879,11 +1879,11 @@ namespace PrinoVex.Excel2vCard
         {
             try
             {
-                System.Windows.Forms.FolderBrowserDialog f = new System.Windows.Forms.FolderBrowserDialog();
-                f.ShowNewFolderButton = true;
-                if (f.ShowDialog() == DialogResult.OK)
+                FolderBrowserDialog folderDialog = new FolderBrowserDialog();
+                folderDialog.ShowNewFolderButton = true;
+                if (folderDialog.ShowDialog() == DialogResult.OK)
                 {
-                    textBoxDest.Text = f.SelectedPath;
+                    textBoxDest.Text = folderDialog.SelectedPath;
                 }
             }
             catch (Exception ex)
@@ -2213,8 +2213,8 @@ namespace PrinoVex.Excel2vCard
                 else
                 {
                     String strName = "Excel2vCard";
-                    Process[] lsIsDriver = Process.GetProcesses();
-                    foreach (Process p in lsIsDriver)
+                    Process[] processes = Process.GetProcesses();
+                    foreach (Process p in processes)
                     {
                         if (p.ProcessName.StartsWith(strName) && p.Id == Process.GetCurrentProcess().Id)
                         {
