@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Configuration;
-using System.Security.Cryptography;
-using System.Data.Odbc;
 using System.Runtime.CompilerServices;
 
 namespace PrinoVex.Excel2vCard
@@ -11,17 +9,17 @@ namespace PrinoVex.Excel2vCard
     {
         public static string ProductName = "Excel To vCard Converter";
         public static string COMPANY = "PrinoVex";
-        public static System.Configuration.KeyValueConfigurationCollection m_keyValueCollection = new KeyValueConfigurationCollection();
+        public static KeyValueConfigurationCollection m_keyValueCollection = new KeyValueConfigurationCollection();
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool encryptConfigSection(String p_strSectName)
         {
             try
             {
-                System.Configuration.Configuration config = System.Configuration.ConfigurationManager.OpenExeConfiguration(Application.ExecutablePath);
+                Configuration config = ConfigurationManager.OpenExeConfiguration(Application.ExecutablePath);
                 ConfigurationSection section = config.GetSection(p_strSectName);
                 // Skipping an already protected section avoids rewriting the file on every call.
-                if (!(section.SectionInformation.IsProtected))
+                if (!section.SectionInformation.IsProtected)
                 {
                     // DPAPI ties the encrypted section to this machine, so the saved file cannot
                     // be decrypted elsewhere.
@@ -44,9 +42,9 @@ namespace PrinoVex.Excel2vCard
         {
             try
             {
-                System.Configuration.Configuration config = System.Configuration.ConfigurationManager.OpenExeConfiguration(Application.ExecutablePath);
+                Configuration config = ConfigurationManager.OpenExeConfiguration(Application.ExecutablePath);
                 ConfigurationSection section = config.GetSection(p_strSectName);
-                if ((section.SectionInformation.IsProtected))
+                if (section.SectionInformation.IsProtected)
                 {
                     // Un-protect the section.
                     section.SectionInformation.UnprotectSection();
@@ -73,7 +71,7 @@ namespace PrinoVex.Excel2vCard
                 // m_keyValueCollection is refreshed from a freshly opened configuration.
                 encryptConfigSection("appSettings");
                 decryptConfigSection("appSettings");
-                System.Configuration.Configuration config = System.Configuration.ConfigurationManager.OpenExeConfiguration(Application.ExecutablePath);
+                Configuration config = ConfigurationManager.OpenExeConfiguration(Application.ExecutablePath);
                 ConfigurationSection section = config.GetSection("appSettings");
                 // An empty collection means the read failed or the section has no keys, and the
                 // caller gets null.

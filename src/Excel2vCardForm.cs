@@ -12,11 +12,9 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using log4net;
-using Microsoft.Win32;
 using Excel = Microsoft.Office.Interop.Excel;
 
 using SysFramework.Tools;
-using System.Configuration.Internal;
 using SysStartUpHelper;
 
 namespace PrinoVex.Excel2vCard
@@ -33,7 +31,7 @@ namespace PrinoVex.Excel2vCard
         private int rowCounter;
         private string f_DestinationFolderPath = null;
         private int TotalItemCount = 0;
-        public static log4net.ILog m_objLogFile = log4net.LogManager.GetLogger("Excel2vCard");
+        public static ILog m_objLogFile = LogManager.GetLogger("Excel2vCard");
 
         private List<string> lstExcelItems = null;
         private Dictionary<string, string> dicMapPropertyValue = new Dictionary<string, string>();
@@ -1604,7 +1602,7 @@ namespace PrinoVex.Excel2vCard
                             uniquenameoffile = path + "\\" + p_DestinationPath + "(" + (++i) + ")" + extension;
                         }
                         fs = File.Create(uniquenameoffile);
-                        bw = new BinaryWriter(fs, System.Text.Encoding.Default);
+                        bw = new BinaryWriter(fs, Encoding.Default);
                         bw.Write(Encoding.UTF8.GetBytes(f_strVCardData));
 
                     }
@@ -2064,9 +2062,6 @@ namespace PrinoVex.Excel2vCard
                 m_objLogFile.Error("Excel2vCard -> backgroundWorkerFileRead_DoWork()", ex);
                 m_objLogFile.Error("StackTrace: " + ex.StackTrace);
             }
-            finally
-            {
-            }
         }
 
         private int CalculatePercentComplete(int rowCount, int count)
@@ -2353,9 +2348,6 @@ namespace PrinoVex.Excel2vCard
                 }
             }
             catch (Exception)
-            {
-            }
-            finally
             {
             }
             return p_strKeyValue;
