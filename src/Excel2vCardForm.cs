@@ -2209,9 +2209,10 @@ namespace PrinoVex.Excel2vCard
                 {
                     String strName = "Excel2vCard";
                     Process[] processes = Process.GetProcesses();
+                    int currentId = Process.GetCurrentProcess().Id;
                     foreach (Process p in processes)
                     {
-                        if (p.ProcessName.StartsWith(strName) && p.Id == Process.GetCurrentProcess().Id)
+                        if (p.ProcessName.StartsWith(strName) && p.Id == currentId)
                         {
                             GC.Collect();
                             GC.WaitForPendingFinalizers();
